@@ -21,10 +21,9 @@ namespace renvofen.micaps3
         //constructor 构造函数
 		public graphicforecasteditorTestFormat()
 		{
-            // Icons are read from an images folder under this path. The path is built by plain
-            // string concatenation with a leading backslash, so ApplicationBase is expected to end
-            // in a separator or not matter.
-            this.deployPath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + @"\modual\grahicforecasteditor";
+            // Icons are read from an images folder under this path, built with Path.Combine so
+            // that it holds on any platform.
+            this.deployPath = Path.Combine(AppDomain.CurrentDomain.SetupInformation.ApplicationBase, "modual", "grahicforecasteditor");
 			this.registeredName = "RENVOFEN_MICAPS3_GRAPHICFORECASTEDITOR";
 			// The array size must match totalSymbols and the sixteen indices filled in
 			// RegisterSymbol.
@@ -169,8 +168,8 @@ namespace renvofen.micaps3
             {   //注意：这个+　是相对路径到绝对路径的意思
                 // The first missing icon ends registration. Buttons already added stay in the
                 // lists, and no later buttons are added.
-                if (!File.Exists(deployPath + @"\images\" + fileNames[i])) return;
-                string fileName = deployPath + @"\images\" + fileNames[i];
+                if (!File.Exists(Path.Combine(deployPath, "images", fileNames[i]))) return;
+                string fileName = Path.Combine(deployPath, "images", fileNames[i]);
                
                 
                 Bitmap bmp = new Bitmap(fileName);
