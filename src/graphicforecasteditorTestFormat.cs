@@ -115,7 +115,7 @@ namespace renvofen.micaps3
             QuYu  quyu = new QuYu();
             QuYuHuaFen quyuhuafen = new QuYuHuaFen();
             XianTiaoHuaFen xiantiaohuafen = new XianTiaoHuaFen();
-            BiaoZhu bianzhu = new BiaoZhu();
+            BiaoZhu biaozhu = new BiaoZhu();
             qieHuan qh = new qieHuan();
             pointcH pch = new pointcH();
             fcstOK fok = new fcstOK();
@@ -205,7 +205,7 @@ namespace renvofen.micaps3
                         st[i].property = quyu;
                         break;
                     case "RENVOFEN_MICAPS3_GRAPHICFORECASTEDITOR_mark":
-                        st[i].property = bianzhu;
+                        st[i].property = biaozhu;
                         break;
                     case "RENVOFEN_MICAPS3_GRAPHICFORECASTEDITOR_refresh":
                         st[i].property = qh;
