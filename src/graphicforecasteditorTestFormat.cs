@@ -107,7 +107,7 @@ namespace renvofen.micaps3
 		private string[] registerNames;
         /// 用户添加自己的工具栏按钮和符号
 		///　自动注册工具栏按钮
-        public void RegisterSymbol(ArrayList addSymbolButtons, ArrayList addResisterNames)
+        public void RegisterSymbol(ArrayList addSymbolButtons, ArrayList addRegisterNames)
         {
             
             SymbolButton[] st = new SymbolButton[totalSymbols];
@@ -249,7 +249,7 @@ namespace renvofen.micaps3
                 // Buttons and names are appended in pairs, so the two lists stay the same length
                 // and in the same order.
                 addSymbolButtons.Add(st[i]);
-                addResisterNames.Add(registerNames[i]);
+                addRegisterNames.Add(registerNames[i]);
                                 
             }
            

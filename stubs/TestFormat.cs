@@ -26,7 +26,7 @@ namespace MICAPS.TestFormat
 	/// <summary>A plug-in that adds its tools to the host's toolbar.</summary>
 	public interface IInteractiveRegister
 	{
-		void RegisterSymbol(ArrayList addSymbolButtons, ArrayList addResisterNames);
+		void RegisterSymbol(ArrayList addSymbolButtons, ArrayList addRegisterNames);
 	}
 
 	/// <summary>A plug-in that handles the host's user messages on its map.</summary>
