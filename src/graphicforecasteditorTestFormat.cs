@@ -175,7 +175,7 @@ namespace renvofen.micaps3
                 Bitmap bmp = new Bitmap(fileName);
 
                 // Pure white pixels in the icon become transparent.
-                bmp.MakeTransparent(Color.FromArgb(255, 255, 255));//这个办法也可以把白色背景变透明
+                bmp.MakeTransparent(Color.White);//这个办法也可以把白色背景变透明
                 
                 st[i] = new SymbolButton();
 				// ID and fileNames share the same index, so the order of registerNames and
