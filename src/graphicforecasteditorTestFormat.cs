@@ -165,7 +165,7 @@ namespace renvofen.micaps3
             fileNames[15] = "config.bmp";
             
             for (int i = 0; i < totalSymbols; i++)
-            {   //注意：这个+　是相对路径到绝对路径的意思
+            {   //注意：这个Path.Combine　是相对路径到绝对路径的意思
                 // The first missing icon ends registration. Buttons already added stay in the
                 // lists, and no later buttons are added.
                 if (!File.Exists(Path.Combine(deployPath, "images", fileNames[i]))) return;
