@@ -72,7 +72,7 @@ namespace renvofen.micaps3
 
     /// <summary>
     /// Holds the text for the region-select tool, bound to "_selectregion". From here on, classes
-    /// also expose a description and carry no attributes.
+    /// carry no attributes, and some also expose a description.
     /// </summary>
     public class QuYu
     {
